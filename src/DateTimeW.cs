@@ -31,7 +31,12 @@ namespace Datetime.Selvorio.info {
             return datetime;
         }
         public DateTime setTimeZone(double Timezone) {
+            String timezoneFrom = timezoneString;
             timezoneString = getTimezone(Timezone);
+            if (datetime.Kind == DateTimeKind.Unspecified) {
+                // A converted value has no kind of its own: it is a reading in the zone last picked.
+                datetime = TimeZoneInfo.ConvertTimeToUtc(datetime, TimeZoneInfo.FindSystemTimeZoneById(timezoneFrom));
+            }
             datetime = TimeZoneInfo.ConvertTime(datetime, TimeZoneInfo.FindSystemTimeZoneById(timezoneString));
             return datetime;
         }

@@ -11,7 +11,7 @@ namespace Datetime.Selvorio.info {
             Assert.Equal(new DateTime(2026, 1, 15, 17, 30, 0), datetime.setTimeZone(5.5));
             Assert.Equal(new DateTime(2026, 1, 15, 17, 30, 0), datetime.Now());
             Assert.Equal(TimeSpan.FromHours(5.5), TimeZoneInfo.FindSystemTimeZoneById(datetime.getTimeZone()).BaseUtcOffset);
-            Assert.Equal(new DateTime(2026, 1, 16, 2, 30, 0), datetime.setTimeZone(9));
+            Assert.Equal(new DateTime(2026, 1, 15, 21, 0, 0), datetime.setTimeZone(9));
         }
         [Fact]
         public void unknownOffsetThrows() {
